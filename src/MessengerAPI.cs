@@ -3,6 +3,7 @@ namespace MessengerAPI
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using stdole = System.Runtime.InteropServices.ComTypes;
 
     /// <summary>
     /// Declared as an IUnknown-only interface (InterfaceType 1), so calls bind by vtable slot, not
