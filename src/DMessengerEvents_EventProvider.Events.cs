@@ -318,11 +318,19 @@ namespace MessengerAPI
         }
 
         /// <summary>
+        /// Runs when the provider is collected without Dispose, and disconnects as Dispose does.
+        /// </summary>
+        ~DMessengerEvents_EventProvider()
+        {
+            this.Disconnect();
+        }
+
+        /// <summary>
         /// Disconnects every helper still advised and releases the connection point, leaving both
         /// fields null, so a later add connects again.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void Finalize()
+        private void Disconnect()
         {
             if (this.m_ConnectionPoint != null)
             {

@@ -1331,7 +1331,7 @@ namespace MessengerAPI
 
         public void Dispose()
         {
-            this.Finalize();
+            this.Disconnect();
             // Suppressing after the cleanup stops the runtime from running the finalizer again for
             // this object.
             GC.SuppressFinalize(this);

@@ -29,6 +29,10 @@ namespace MessengerAPI
                 {
                     ComEventInterfaceAttribute attribute = (ComEventInterfaceAttribute) Attribute.GetCustomAttribute(typeof(DMessengerEvents_Event), typeof(ComEventInterfaceAttribute));
                     this.provider = (DMessengerEvents_Event) Activator.CreateInstance(attribute.EventProvider, this);
+                    // The provider's finalizer hands its connection point, this object, to
+                    // Marshal.ReleaseComObject, which throws here, where there is no COM, and would
+                    // end the process from the finalizer thread.
+                    GC.SuppressFinalize(this.provider);
                 }
                 return this.provider;
             }
