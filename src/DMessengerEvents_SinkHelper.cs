@@ -2,7 +2,7 @@ namespace MessengerAPI {
     
     
     /// <summary>
-    /// Sink helper is used by dynamic implementations of the IDMessengerEvents source interface to hook up
+    /// Sink helper is used by dynamic implementations of the DMessengerEvents source interface to hook up
     /// event handlers. 
     /// </summary>
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
@@ -142,90 +142,90 @@ namespace MessengerAPI {
         /// <summary>
         /// Implementation of DMessengerEvents::OnGroupAdded
         /// </summary>
-        public void OnGroupAdded(int a, object b) {
+        public void OnGroupAdded(int hr, object pMGroup) {
             // Every event method follows one rule. It reads the handler field, calls it only when
             // the field is non-null, and passes the arguments through in the same order without
             // changing them. An event that has no handler is dropped without error.
             if ((this.m_OnGroupAddedDelegate != null)) {
                 // Anything the handler throws is not caught here, so it passes back out through
                 // this method to the messenger client that raised the event.
-                this.m_OnGroupAddedDelegate(a, b);
+                this.m_OnGroupAddedDelegate(hr, pMGroup);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnGroupRemoved
         /// </summary>
-        public void OnGroupRemoved(int a, object b) {
+        public void OnGroupRemoved(int hr, object pMGroup) {
             if ((this.m_OnGroupRemovedDelegate != null)) {
-                this.m_OnGroupRemovedDelegate(a, b);
+                this.m_OnGroupRemovedDelegate(hr, pMGroup);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnGroupNameChanged
         /// </summary>
-        public void OnGroupNameChanged(int a, object b) {
+        public void OnGroupNameChanged(int hr, object pMGroup) {
             if ((this.m_OnGroupNameChangedDelegate != null)) {
-                this.m_OnGroupNameChangedDelegate(a, b);
+                this.m_OnGroupNameChangedDelegate(hr, pMGroup);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnContactAddedToGroup
         /// </summary>
-        public void OnContactAddedToGroup(int a, object b, object c) {
+        public void OnContactAddedToGroup(int hr, object pMGroup, object pMContact) {
             if ((this.m_OnContactAddedToGroupDelegate != null)) {
-                this.m_OnContactAddedToGroupDelegate(a, b, c);
+                this.m_OnContactAddedToGroupDelegate(hr, pMGroup, pMContact);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnContactRemovedFromGroup
         /// </summary>
-        public void OnContactRemovedFromGroup(int a, object b, object c) {
+        public void OnContactRemovedFromGroup(int hr, object pMGroup, object pMContact) {
             if ((this.m_OnContactRemovedFromGroupDelegate != null)) {
-                this.m_OnContactRemovedFromGroupDelegate(a, b, c);
+                this.m_OnContactRemovedFromGroupDelegate(hr, pMGroup, pMContact);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnIMWindowCreated
         /// </summary>
-        public void OnIMWindowCreated(object a) {
+        public void OnIMWindowCreated(object pIMWindow) {
             // The window object comes through typed as object. Casting it to a specific interface
             // is left to the handler.
             if ((this.m_OnIMWindowCreatedDelegate != null)) {
-                this.m_OnIMWindowCreatedDelegate(a);
+                this.m_OnIMWindowCreatedDelegate(pIMWindow);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnIMWindowDestroyed
         /// </summary>
-        public void OnIMWindowDestroyed(object a) {
+        public void OnIMWindowDestroyed(object pIMWindow) {
             if ((this.m_OnIMWindowDestroyedDelegate != null)) {
-                this.m_OnIMWindowDestroyedDelegate(a);
+                this.m_OnIMWindowDestroyedDelegate(pIMWindow);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnIMWindowContactAdded
         /// </summary>
-        public void OnIMWindowContactAdded(object a, object b) {
-            // The first argument is the window and the second is the contact. Both are forwarded
+        public void OnIMWindowContactAdded(object pContact, object pIMWindow) {
+            // The first argument is the contact and the second is the window. Both are forwarded
             // without type checks.
             if ((this.m_OnIMWindowContactAddedDelegate != null)) {
-                this.m_OnIMWindowContactAddedDelegate(a, b);
+                this.m_OnIMWindowContactAddedDelegate(pContact, pIMWindow);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnIMWindowContactRemoved
         /// </summary>
-        public void OnIMWindowContactRemoved(object a, object b) {
+        public void OnIMWindowContactRemoved(object pContact, object pIMWindow) {
             if ((this.m_OnIMWindowContactRemovedDelegate != null)) {
-                this.m_OnIMWindowContactRemovedDelegate(a, b);
+                this.m_OnIMWindowContactRemovedDelegate(pContact, pIMWindow);
             }
         }
         
@@ -243,11 +243,11 @@ namespace MessengerAPI {
         /// <summary>
         /// Implementation of DMessengerEvents::OnSignin
         /// </summary>
-        public void OnSignin(int a) {
+        public void OnSignin(int hr) {
             // The int argument goes to the handler as it is. This sink never reads or checks its
             // value.
             if ((this.m_OnSigninDelegate != null)) {
-                this.m_OnSigninDelegate(a);
+                this.m_OnSigninDelegate(hr);
             }
         }
         
@@ -264,133 +264,133 @@ namespace MessengerAPI {
         /// <summary>
         /// Implementation of DMessengerEvents::OnContactListAdd
         /// </summary>
-        public void OnContactListAdd(int a, object b) {
+        public void OnContactListAdd(int hr, object pMContact) {
             if ((this.m_OnContactListAddDelegate != null)) {
-                this.m_OnContactListAddDelegate(a, b);
+                this.m_OnContactListAddDelegate(hr, pMContact);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnContactListRemove
         /// </summary>
-        public void OnContactListRemove(int a, object b) {
+        public void OnContactListRemove(int hr, object pMContact) {
             if ((this.m_OnContactListRemoveDelegate != null)) {
-                this.m_OnContactListRemoveDelegate(a, b);
+                this.m_OnContactListRemoveDelegate(hr, pMContact);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnMyFriendlyNameChange
         /// </summary>
-        public void OnMyFriendlyNameChange(int a, string b) {
+        public void OnMyFriendlyNameChange(int hr, string bstrPrevFriendlyName) {
             if ((this.m_OnMyFriendlyNameChangeDelegate != null)) {
-                this.m_OnMyFriendlyNameChangeDelegate(a, b);
+                this.m_OnMyFriendlyNameChangeDelegate(hr, bstrPrevFriendlyName);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnMyStatusChange
         /// </summary>
-        public void OnMyStatusChange(int a, MessengerAPI.MISTATUS b) {
+        public void OnMyStatusChange(int hr, MessengerAPI.MISTATUS mMyStatus) {
             // The MISTATUS value is passed through without range checks, so the handler may get
             // any value the messenger client sends.
             if ((this.m_OnMyStatusChangeDelegate != null)) {
-                this.m_OnMyStatusChangeDelegate(a, b);
+                this.m_OnMyStatusChangeDelegate(hr, mMyStatus);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnMyPhoneChange
         /// </summary>
-        public void OnMyPhoneChange(MessengerAPI.MPHONE_TYPE a, string b) {
+        public void OnMyPhoneChange(MessengerAPI.MPHONE_TYPE PhoneType, string bstrNumber) {
             // The phone type and the number string are forwarded as they are. A null or empty
             // string reaches the handler unchanged.
             if ((this.m_OnMyPhoneChangeDelegate != null)) {
-                this.m_OnMyPhoneChangeDelegate(a, b);
+                this.m_OnMyPhoneChangeDelegate(PhoneType, bstrNumber);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnMyPropertyChange
         /// </summary>
-        public void OnMyPropertyChange(int a, MessengerAPI.MCONTACTPROPERTY b, object c) {
+        public void OnMyPropertyChange(int hr, MessengerAPI.MCONTACTPROPERTY ePropType, object vPropVal) {
             // The property value arrives as object, so the handler has to interpret it according
             // to the MCONTACTPROPERTY argument.
             if ((this.m_OnMyPropertyChangeDelegate != null)) {
-                this.m_OnMyPropertyChangeDelegate(a, b, c);
+                this.m_OnMyPropertyChangeDelegate(hr, ePropType, vPropVal);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnContactFriendlyNameChange
         /// </summary>
-        public void OnContactFriendlyNameChange(int a, object b, string c) {
+        public void OnContactFriendlyNameChange(int hr, object pMContact, string bstrPrevFriendlyName) {
             if ((this.m_OnContactFriendlyNameChangeDelegate != null)) {
-                this.m_OnContactFriendlyNameChangeDelegate(a, b, c);
+                this.m_OnContactFriendlyNameChangeDelegate(hr, pMContact, bstrPrevFriendlyName);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnContactStatusChange
         /// </summary>
-        public void OnContactStatusChange(object a, MessengerAPI.MISTATUS b) {
+        public void OnContactStatusChange(object pMContact, MessengerAPI.MISTATUS mStatus) {
             // Unlike the other contact events, this one has no leading int argument. The contact
             // object comes first.
             if ((this.m_OnContactStatusChangeDelegate != null)) {
-                this.m_OnContactStatusChangeDelegate(a, b);
+                this.m_OnContactStatusChangeDelegate(pMContact, mStatus);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnContactPropertyChange
         /// </summary>
-        public void OnContactPropertyChange(int a, object b, MessengerAPI.MCONTACTPROPERTY c, object d) {
+        public void OnContactPropertyChange(int hr, object pContact, MessengerAPI.MCONTACTPROPERTY ePropType, object vPropVal) {
             // There are four arguments in this order: int, contact object, MCONTACTPROPERTY, and
             // value. The delegate signature has to keep the same order.
             if ((this.m_OnContactPropertyChangeDelegate != null)) {
-                this.m_OnContactPropertyChangeDelegate(a, b, c, d);
+                this.m_OnContactPropertyChangeDelegate(hr, pContact, ePropType, vPropVal);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnContactBlockChange
         /// </summary>
-        public void OnContactBlockChange(int a, object b, bool c) {
+        public void OnContactBlockChange(int hr, object pContact, bool pBoolBlock) {
             // The bool gives the new block state, and it is forwarded exactly as received.
             if ((this.m_OnContactBlockChangeDelegate != null)) {
-                this.m_OnContactBlockChangeDelegate(a, b, c);
+                this.m_OnContactBlockChangeDelegate(hr, pContact, pBoolBlock);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnContactPagerChange
         /// </summary>
-        public void OnContactPagerChange(int a, object b, bool c) {
+        public void OnContactPagerChange(int hr, object pContact, bool pBoolPage) {
             // The bool is forwarded exactly as received.
             if ((this.m_OnContactPagerChangeDelegate != null)) {
-                this.m_OnContactPagerChangeDelegate(a, b, c);
+                this.m_OnContactPagerChangeDelegate(hr, pContact, pBoolPage);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnContactPhoneChange
         /// </summary>
-        public void OnContactPhoneChange(int a, object b, MessengerAPI.MPHONE_TYPE c, string d) {
+        public void OnContactPhoneChange(int hr, object pContact, MessengerAPI.MPHONE_TYPE PhoneType, string bstrNumber) {
             // The phone number string is forwarded as it is, even when it is null or empty.
             if ((this.m_OnContactPhoneChangeDelegate != null)) {
-                this.m_OnContactPhoneChangeDelegate(a, b, c, d);
+                this.m_OnContactPhoneChangeDelegate(hr, pContact, PhoneType, bstrNumber);
             }
         }
         
         /// <summary>
         /// Implementation of DMessengerEvents::OnUnreadEmailChange
         /// </summary>
-        public void OnUnreadEmailChange(MessengerAPI.MUAFOLDER a, int b, ref bool c) {
+        public void OnUnreadEmailChange(MessengerAPI.MUAFOLDER mFolder, int cUnreadEmail, ref bool pBoolfEnableDefault) {
             // The ref flag is passed straight through, so whatever the handler assigns to it is
             // what the messenger client gets back. With no handler registered, the flag reaches
             // the caller exactly as the client sent it.
             if ((this.m_OnUnreadEmailChangeDelegate != null)) {
-                this.m_OnUnreadEmailChangeDelegate(a, b, ref c);
+                this.m_OnUnreadEmailChangeDelegate(mFolder, cUnreadEmail, ref pBoolfEnableDefault);
             }
         }
         
