@@ -146,7 +146,7 @@ namespace MessengerAPI {
             // Every event method follows one rule. It reads the handler field, calls it only when
             // the field is non-null, and passes the arguments through in the same order without
             // changing them. An event that has no handler is dropped without error.
-            if ((this.m_OnGroupAddedDelegate != null)) {
+            if (this.m_OnGroupAddedDelegate != null) {
                 // Anything the handler throws is not caught here, so it passes back out through
                 // this method to the messenger client that raised the event.
                 this.m_OnGroupAddedDelegate(hr, pMGroup);
@@ -157,7 +157,7 @@ namespace MessengerAPI {
         /// Implementation of DMessengerEvents::OnGroupRemoved
         /// </summary>
         public void OnGroupRemoved(int hr, object pMGroup) {
-            if ((this.m_OnGroupRemovedDelegate != null)) {
+            if (this.m_OnGroupRemovedDelegate != null) {
                 this.m_OnGroupRemovedDelegate(hr, pMGroup);
             }
         }
@@ -166,7 +166,7 @@ namespace MessengerAPI {
         /// Implementation of DMessengerEvents::OnGroupNameChanged
         /// </summary>
         public void OnGroupNameChanged(int hr, object pMGroup) {
-            if ((this.m_OnGroupNameChangedDelegate != null)) {
+            if (this.m_OnGroupNameChangedDelegate != null) {
                 this.m_OnGroupNameChangedDelegate(hr, pMGroup);
             }
         }
@@ -175,7 +175,7 @@ namespace MessengerAPI {
         /// Implementation of DMessengerEvents::OnContactAddedToGroup
         /// </summary>
         public void OnContactAddedToGroup(int hr, object pMGroup, object pMContact) {
-            if ((this.m_OnContactAddedToGroupDelegate != null)) {
+            if (this.m_OnContactAddedToGroupDelegate != null) {
                 this.m_OnContactAddedToGroupDelegate(hr, pMGroup, pMContact);
             }
         }
@@ -184,7 +184,7 @@ namespace MessengerAPI {
         /// Implementation of DMessengerEvents::OnContactRemovedFromGroup
         /// </summary>
         public void OnContactRemovedFromGroup(int hr, object pMGroup, object pMContact) {
-            if ((this.m_OnContactRemovedFromGroupDelegate != null)) {
+            if (this.m_OnContactRemovedFromGroupDelegate != null) {
                 this.m_OnContactRemovedFromGroupDelegate(hr, pMGroup, pMContact);
             }
         }
@@ -195,7 +195,7 @@ namespace MessengerAPI {
         public void OnIMWindowCreated(object pIMWindow) {
             // The window object comes through typed as object. Casting it to a specific interface
             // is left to the handler.
-            if ((this.m_OnIMWindowCreatedDelegate != null)) {
+            if (this.m_OnIMWindowCreatedDelegate != null) {
                 this.m_OnIMWindowCreatedDelegate(pIMWindow);
             }
         }
@@ -204,7 +204,7 @@ namespace MessengerAPI {
         /// Implementation of DMessengerEvents::OnIMWindowDestroyed
         /// </summary>
         public void OnIMWindowDestroyed(object pIMWindow) {
-            if ((this.m_OnIMWindowDestroyedDelegate != null)) {
+            if (this.m_OnIMWindowDestroyedDelegate != null) {
                 this.m_OnIMWindowDestroyedDelegate(pIMWindow);
             }
         }
@@ -215,7 +215,7 @@ namespace MessengerAPI {
         public void OnIMWindowContactAdded(object pContact, object pIMWindow) {
             // The first argument is the contact and the second is the window. Both are forwarded
             // without type checks.
-            if ((this.m_OnIMWindowContactAddedDelegate != null)) {
+            if (this.m_OnIMWindowContactAddedDelegate != null) {
                 this.m_OnIMWindowContactAddedDelegate(pContact, pIMWindow);
             }
         }
@@ -224,7 +224,7 @@ namespace MessengerAPI {
         /// Implementation of DMessengerEvents::OnIMWindowContactRemoved
         /// </summary>
         public void OnIMWindowContactRemoved(object pContact, object pIMWindow) {
-            if ((this.m_OnIMWindowContactRemovedDelegate != null)) {
+            if (this.m_OnIMWindowContactRemovedDelegate != null) {
                 this.m_OnIMWindowContactRemovedDelegate(pContact, pIMWindow);
             }
         }
@@ -235,7 +235,7 @@ namespace MessengerAPI {
         public void OnAppShutdown() {
             // OnAppShutdown has no arguments. The only thing this sink does is forward the notice
             // to the registered handler.
-            if ((this.m_OnAppShutdownDelegate != null)) {
+            if (this.m_OnAppShutdownDelegate != null) {
                 this.m_OnAppShutdownDelegate();
             }
         }
@@ -246,7 +246,7 @@ namespace MessengerAPI {
         public void OnSignin(int hr) {
             // The int argument goes to the handler as it is. This sink never reads or checks its
             // value.
-            if ((this.m_OnSigninDelegate != null)) {
+            if (this.m_OnSigninDelegate != null) {
                 this.m_OnSigninDelegate(hr);
             }
         }
@@ -256,7 +256,7 @@ namespace MessengerAPI {
         /// </summary>
         public void OnSignout() {
             // OnSignout has no arguments. It forwards only the fact that the event happened.
-            if ((this.m_OnSignoutDelegate != null)) {
+            if (this.m_OnSignoutDelegate != null) {
                 this.m_OnSignoutDelegate();
             }
         }
@@ -265,7 +265,7 @@ namespace MessengerAPI {
         /// Implementation of DMessengerEvents::OnContactListAdd
         /// </summary>
         public void OnContactListAdd(int hr, object pMContact) {
-            if ((this.m_OnContactListAddDelegate != null)) {
+            if (this.m_OnContactListAddDelegate != null) {
                 this.m_OnContactListAddDelegate(hr, pMContact);
             }
         }
@@ -274,7 +274,7 @@ namespace MessengerAPI {
         /// Implementation of DMessengerEvents::OnContactListRemove
         /// </summary>
         public void OnContactListRemove(int hr, object pMContact) {
-            if ((this.m_OnContactListRemoveDelegate != null)) {
+            if (this.m_OnContactListRemoveDelegate != null) {
                 this.m_OnContactListRemoveDelegate(hr, pMContact);
             }
         }
@@ -283,7 +283,7 @@ namespace MessengerAPI {
         /// Implementation of DMessengerEvents::OnMyFriendlyNameChange
         /// </summary>
         public void OnMyFriendlyNameChange(int hr, string bstrPrevFriendlyName) {
-            if ((this.m_OnMyFriendlyNameChangeDelegate != null)) {
+            if (this.m_OnMyFriendlyNameChangeDelegate != null) {
                 this.m_OnMyFriendlyNameChangeDelegate(hr, bstrPrevFriendlyName);
             }
         }
@@ -294,7 +294,7 @@ namespace MessengerAPI {
         public void OnMyStatusChange(int hr, MessengerAPI.MISTATUS mMyStatus) {
             // The MISTATUS value is passed through without range checks, so the handler may get
             // any value the messenger client sends.
-            if ((this.m_OnMyStatusChangeDelegate != null)) {
+            if (this.m_OnMyStatusChangeDelegate != null) {
                 this.m_OnMyStatusChangeDelegate(hr, mMyStatus);
             }
         }
@@ -305,7 +305,7 @@ namespace MessengerAPI {
         public void OnMyPhoneChange(MessengerAPI.MPHONE_TYPE PhoneType, string bstrNumber) {
             // The phone type and the number string are forwarded as they are. A null or empty
             // string reaches the handler unchanged.
-            if ((this.m_OnMyPhoneChangeDelegate != null)) {
+            if (this.m_OnMyPhoneChangeDelegate != null) {
                 this.m_OnMyPhoneChangeDelegate(PhoneType, bstrNumber);
             }
         }
@@ -316,7 +316,7 @@ namespace MessengerAPI {
         public void OnMyPropertyChange(int hr, MessengerAPI.MCONTACTPROPERTY ePropType, object vPropVal) {
             // The property value arrives as object, so the handler has to interpret it according
             // to the MCONTACTPROPERTY argument.
-            if ((this.m_OnMyPropertyChangeDelegate != null)) {
+            if (this.m_OnMyPropertyChangeDelegate != null) {
                 this.m_OnMyPropertyChangeDelegate(hr, ePropType, vPropVal);
             }
         }
@@ -325,7 +325,7 @@ namespace MessengerAPI {
         /// Implementation of DMessengerEvents::OnContactFriendlyNameChange
         /// </summary>
         public void OnContactFriendlyNameChange(int hr, object pMContact, string bstrPrevFriendlyName) {
-            if ((this.m_OnContactFriendlyNameChangeDelegate != null)) {
+            if (this.m_OnContactFriendlyNameChangeDelegate != null) {
                 this.m_OnContactFriendlyNameChangeDelegate(hr, pMContact, bstrPrevFriendlyName);
             }
         }
@@ -336,7 +336,7 @@ namespace MessengerAPI {
         public void OnContactStatusChange(object pMContact, MessengerAPI.MISTATUS mStatus) {
             // Unlike the other contact events, this one has no leading int argument. The contact
             // object comes first.
-            if ((this.m_OnContactStatusChangeDelegate != null)) {
+            if (this.m_OnContactStatusChangeDelegate != null) {
                 this.m_OnContactStatusChangeDelegate(pMContact, mStatus);
             }
         }
@@ -347,7 +347,7 @@ namespace MessengerAPI {
         public void OnContactPropertyChange(int hr, object pContact, MessengerAPI.MCONTACTPROPERTY ePropType, object vPropVal) {
             // There are four arguments in this order: int, contact object, MCONTACTPROPERTY, and
             // value. The delegate signature has to keep the same order.
-            if ((this.m_OnContactPropertyChangeDelegate != null)) {
+            if (this.m_OnContactPropertyChangeDelegate != null) {
                 this.m_OnContactPropertyChangeDelegate(hr, pContact, ePropType, vPropVal);
             }
         }
@@ -357,7 +357,7 @@ namespace MessengerAPI {
         /// </summary>
         public void OnContactBlockChange(int hr, object pContact, bool pBoolBlock) {
             // The bool gives the new block state, and it is forwarded exactly as received.
-            if ((this.m_OnContactBlockChangeDelegate != null)) {
+            if (this.m_OnContactBlockChangeDelegate != null) {
                 this.m_OnContactBlockChangeDelegate(hr, pContact, pBoolBlock);
             }
         }
@@ -367,7 +367,7 @@ namespace MessengerAPI {
         /// </summary>
         public void OnContactPagerChange(int hr, object pContact, bool pBoolPage) {
             // The bool is forwarded exactly as received.
-            if ((this.m_OnContactPagerChangeDelegate != null)) {
+            if (this.m_OnContactPagerChangeDelegate != null) {
                 this.m_OnContactPagerChangeDelegate(hr, pContact, pBoolPage);
             }
         }
@@ -377,7 +377,7 @@ namespace MessengerAPI {
         /// </summary>
         public void OnContactPhoneChange(int hr, object pContact, MessengerAPI.MPHONE_TYPE PhoneType, string bstrNumber) {
             // The phone number string is forwarded as it is, even when it is null or empty.
-            if ((this.m_OnContactPhoneChangeDelegate != null)) {
+            if (this.m_OnContactPhoneChangeDelegate != null) {
                 this.m_OnContactPhoneChangeDelegate(hr, pContact, PhoneType, bstrNumber);
             }
         }
@@ -389,7 +389,7 @@ namespace MessengerAPI {
             // The ref flag is passed straight through, so whatever the handler assigns to it is
             // what the messenger client gets back. With no handler registered, the flag reaches
             // the caller exactly as the client sent it.
-            if ((this.m_OnUnreadEmailChangeDelegate != null)) {
+            if (this.m_OnUnreadEmailChangeDelegate != null) {
                 this.m_OnUnreadEmailChangeDelegate(mFolder, cUnreadEmail, ref pBoolfEnableDefault);
             }
         }
@@ -400,7 +400,7 @@ namespace MessengerAPI {
         public void OnEmoticonListChange() {
             // OnEmoticonListChange has no arguments. The handler learns only that the list
             // changed.
-            if ((this.m_OnEmoticonListChangeDelegate != null)) {
+            if (this.m_OnEmoticonListChangeDelegate != null) {
                 this.m_OnEmoticonListChangeDelegate();
             }
         }
