@@ -6,11 +6,11 @@ namespace MessengerAPI
     using stdole = System.Runtime.InteropServices.ComTypes;
 
     /// <summary>
-    /// Declared as an IUnknown-only interface (InterfaceType 1), so calls bind by vtable slot, not
+    /// Declared as an IUnknown-only interface (InterfaceIsIUnknown), so calls bind by vtable slot, not
     /// by DispId. The method order below must match the native slot order exactly; reordering,
     /// inserting or removing a member makes every later call land on the wrong native method.
     /// </summary>
-    [ComImport, Guid("194B5AFD-F87B-462A-B763-EBF528119647"), TypeLibType((short) 0x100), InterfaceType((short) 1)]
+    [ComImport, Guid("194B5AFD-F87B-462A-B763-EBF528119647"), TypeLibType(TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IContactDebug
     {
         /// <summary>
@@ -65,7 +65,7 @@ namespace MessengerAPI
     /// This declares the standard OLE error-log interface by its well-known IID, so the GUID must
     /// stay exactly as written.
     /// </summary>
-    [ComImport, Guid("3127CA40-446E-11CE-8135-00AA004BB851"), InterfaceType((short) 1)]
+    [ComImport, Guid("3127CA40-446E-11CE-8135-00AA004BB851"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IErrorLog
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -76,7 +76,7 @@ namespace MessengerAPI
     /// by vtable order or by the DispIds. Both the order and the DispIds must match the type
     /// library.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x1040), Guid("D50C3186-0F89-48F8-B204-3604629DEE10")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("D50C3186-0F89-48F8-B204-3604629DEE10")]
     public interface IMessenger
     {
         [DispId(0x505), MethodImpl(MethodImplOptions.InternalCall)]
@@ -125,7 +125,7 @@ namespace MessengerAPI
     /// member is therefore repeated here, in the same order, ahead of the new ones. The base list
     /// and this list must be edited together.
     /// </summary>
-    [ComImport, Guid("D50C3286-0F89-48F8-B204-3604629DEE10"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("D50C3286-0F89-48F8-B204-3604629DEE10"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IMessenger2 : IMessenger
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x505)]
