@@ -533,16 +533,14 @@ namespace MessengerAPI
         /// </summary>
         private void Init()
         {
-            IConnectionPoint ppCP = null;
-            // These 16 bytes form the IID the connection point is looked up by. Guid(byte[])
-            // requires exactly 16 bytes, and any changed byte makes the lookup ask for a different
-            // interface.
-            byte[] b = new byte[] { 0xb6, 0xa6, 0xa6, 0xc9, 0xc1, 0x9b, 0xa5, 0x43, 0xb0, 0x6b, 229, 0x88, 0x74, 0xee, 0xbc, 150 };
-            Guid iID = new Guid(b);
+            IConnectionPoint ppCP;
+            // The connection point is looked up by the IID of DMessengerEvents, the source
+            // interface whose events this provider connects.
+            Guid iID = typeof(DMessengerEvents).GUID;
             // A source with no matching connection point makes this call throw. Both fields then
             // stay null, so a later add tries the lookup again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iID, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             // The list is created only after the lookup succeeds, which keeps the
             // both-null-or-both-set rule.
             this.m_aEventSinkHelpers = new ArrayList();
