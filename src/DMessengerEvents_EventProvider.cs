@@ -9,7 +9,6 @@ namespace MessengerAPI
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     internal sealed partial class DMessengerEvents_EventProvider : DMessengerEvents_Event, IDisposable
     {
-        // Fields
         private IConnectionPointContainer m_ConnectionPointContainer;
         /// <summary>
         /// Every handler added for any event gets its own sink helper in this one list, whatever
@@ -25,7 +24,6 @@ namespace MessengerAPI
         /// </summary>
         private IConnectionPoint m_ConnectionPoint;
 
-        // Methods
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void add_OnGroupAdded(DMessengerEvents_OnGroupAddedEventHandler value)
         {
