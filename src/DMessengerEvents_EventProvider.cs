@@ -38,12 +38,10 @@ namespace MessengerAPI
             // and three cookies. Adding the same delegate twice leaves two helpers, and each needs
             // its own remove.
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
             // Advise runs before the helper is stored, so if it throws, nothing is added to the
-            // list.
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            // Unadvise accepts only this cookie, so it has to travel with the helper.
-            item.m_dwCookie = dwCookie;
+            // list. Unadvise accepts only the cookie that Advise gives, so the cookie goes
+            // straight into the helper.
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             // Only this one delegate field is set; the remove methods rely on that to tell which
             // event a helper belongs to.
             item.m_OnGroupAddedDelegate = value;
@@ -62,9 +60,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnGroupNameChangedDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -81,9 +77,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnGroupRemovedDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -100,9 +94,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnContactAddedToGroupDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -119,9 +111,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnContactRemovedFromGroupDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -138,9 +128,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnIMWindowCreatedDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -157,9 +145,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnIMWindowDestroyedDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -176,9 +162,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnIMWindowContactAddedDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -195,9 +179,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnIMWindowContactRemovedDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -214,9 +196,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnAppShutdownDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -233,9 +213,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnSigninDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -252,9 +230,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnSignoutDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -271,9 +247,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnContactListAddDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -290,9 +264,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnContactListRemoveDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -309,9 +281,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnMyFriendlyNameChangeDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -328,9 +298,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnMyStatusChangeDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -347,9 +315,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnMyPhoneChangeDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -366,9 +332,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnMyPropertyChangeDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -385,9 +349,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnContactFriendlyNameChangeDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -404,9 +366,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnContactStatusChangeDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -423,9 +383,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnContactPropertyChangeDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -442,9 +400,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnContactBlockChangeDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -461,9 +417,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnContactPagerChangeDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -480,9 +434,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnContactPhoneChangeDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -499,9 +451,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnUnreadEmailChangeDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
@@ -518,9 +468,7 @@ namespace MessengerAPI
                 this.Init();
             }
             DMessengerEvents_SinkHelper item = new DMessengerEvents_SinkHelper();
-            int dwCookie = 0;
-            this.m_ConnectionPoint.Advise(item, out dwCookie);
-            item.m_dwCookie = dwCookie;
+            this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
             item.m_OnEmoticonListChangeDelegate = value;
             this.m_aEventSinkHelpers.Add(item);
         }
